@@ -1,4 +1,4 @@
-// Stand-in for the Unity engine and editor outside Unity: only the members that SerializedObjectUtility uses.
+// Stand-in for the Unity engine and editor: only the members that SerializedObjectUtility uses.
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -32,15 +32,14 @@ namespace UnityEditor
 
 	public class SerializedObject
 	{
-		readonly Object targetObject;
-		readonly Dictionary<FieldInfo, object> modifiedValues = new();
+		Object targetObject;
+		Dictionary<FieldInfo, object> modifiedValues = new();
 
 		public SerializedObject( Object targetObject ) { this.targetObject = targetObject; }
 
 		public SerializedProperty FindProperty( string propertyPath )
 		{
-			FieldInfo fieldInfo = targetObject.GetType().GetField( propertyPath );
-			return fieldInfo == null ? null : new SerializedProperty { modifiedValues = modifiedValues, fieldInfo = fieldInfo };
+			return new SerializedProperty { modifiedValues = modifiedValues, fieldInfo = targetObject.GetType().GetField( propertyPath ) };
 		}
 
 		public void ApplyModifiedProperties()
