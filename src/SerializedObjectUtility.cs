@@ -36,7 +36,7 @@ namespace Fidelity.SerializationUtility
 				else if( value is AnimationCurve curveValue ) so.FindProperty( name ).animationCurveValue = curveValue;
 				else if( value is Quaternion quaternionValue ) so.FindProperty( name ).quaternionValue = quaternionValue;
 				else if( value is LayerMask layerMaskValue ) so.FindProperty( name ).intValue = layerMaskValue;
-				else if( value is Object objectValue ) so.FindProperty( name ).objectReferenceValue = objectValue;
+				else if( value is Object || value == null ) so.FindProperty( name ).objectReferenceValue = (Object)value;
 				else if( value is Rect rectValue ) so.FindProperty( name ).rectValue = rectValue;
 				else UnityEngine.Debug.LogError( "PropertyValue for value[" + i + "] = " + value + " is of type " + value.GetType() + " which is not valid for SerializableProperty" );
 			}

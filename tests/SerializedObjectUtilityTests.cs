@@ -12,14 +12,15 @@ namespace Fidelity.SerializationUtility.Tests
 			public int count;
 			public string title;
 			public LayerMask mask;
+			public Target reference;
 		}
 
 		[Fact]
 		public void SavesEachPairIntoItsField()
 		{
-			Target target = new Target();
-			SerializedObjectUtility.SaveObjectProperties( target, "count", 3, "title", "saved", "mask", new LayerMask { value = 5 } );
-			Assert.Equal( (3, "saved", 5), (target.count, target.title, target.mask.value) );
+			Target target = new Target { reference = new Target() };
+			SerializedObjectUtility.SaveObjectProperties( target, "count", 3, "title", "saved", "mask", new LayerMask { value = 5 }, "reference", null );
+			Assert.Equal( (3, "saved", 5, null), (target.count, target.title, target.mask.value, target.reference) );
 		}
 
 		[Fact]
